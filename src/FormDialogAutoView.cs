@@ -228,6 +228,8 @@ namespace AutoCalc.Win
 
         private void FormDialogAutoView_Shown(object sender, EventArgs e)
         {
+            // The dialog opens in the Gantt view, so the load chart and the zoom commands follow it.
+            ShowChart("BUTTON_GANTT");
             ganttChart.ZoomToFit(false);
             scheduleChart.ZoomToFit(false);
             // Called once the form is visible so the splitter and load chart are aligned to the
