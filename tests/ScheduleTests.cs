@@ -77,12 +77,14 @@ namespace AutoCalc.Win.Tests
         {
             OpenSchedule((dialog, schedule) =>
             {
+                schedule.GanttTable.Rows[1].Selected = true;
                 int index = schedule.TableColumns.IndexOf(Column(schedule, "ORGCODE"));
                 typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(schedule.GanttTable, new object[] { new DataGridViewCellMouseEventArgs(index, -1, 5, 5,
                         new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
                 Assert.Equal(new[] { "1.2", "1.10", "2" },
                     schedule.GanttTable.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[index].Value));
+                Assert.Equal(12, Dialogs.Find<LoadChart>(dialog, "loadChart").Resource.ID);
             });
         }
     }

@@ -322,7 +322,10 @@ namespace DAG.Views.Gantt.Windows.Forms
                         string name = ((TableColumn)column.Tag).MappingName;
                         values[column.Index] = name == null ? null : row[name];
                     }
-                    Rows[Rows.Add(values)].Tag = row;
+                    DataGridViewRow gridRow = new DataGridViewRow();
+                    gridRow.CreateCells(this, values);
+                    gridRow.Tag = row;
+                    Rows.Add(gridRow);
                 }
             }
             m_Chart.GanttSheet.Invalidate();
@@ -344,13 +347,19 @@ namespace DAG.Views.Gantt.Windows.Forms
             return value is DBNull ? null : value;
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // The header's own menu is the column chooser; elsewhere the menu of the form is shown.
+            ContextMenuStrip = e.Button == MouseButtons.Right && ColumnChooserEnabled
+                && HitTest(e.X, e.Y).Type == DataGridViewHitTestType.ColumnHeader ? CreateColumnChooser() : null;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnColumnHeaderMouseClick(e);
             TableColumn column = (TableColumn)Columns[e.ColumnIndex].Tag;
-            if (e.Button == MouseButtons.Right && ColumnChooserEnabled)
-                CreateColumnChooser().Show(Cursor.Position);
-            else if (e.Button == MouseButtons.Left && AllowSort && column.MappingName != null)
+            if (e.Button == MouseButtons.Left && AllowSort && column.MappingName != null)
             {
                 m_SortedColumns.Clear();
                 m_SortedColumns.Add(column);
@@ -410,6 +419,7 @@ namespace DAG.Views.Gantt.Windows.Forms
     {
         private readonly TimeGridCollection m_TimeGrids;
         private IResource m_Resource;
+        private int m_ChartPosition;
 
         public LoadChart()
         {
@@ -429,7 +439,16 @@ namespace DAG.Views.Gantt.Windows.Forms
         }
 
         public HierarchyChart TimeLine { get; set; }
-        public int ChartPosition { get; set; }
+        public int ChartPosition
+        {
+            get { return m_ChartPosition; }
+            set
+            {
+                m_ChartPosition = value;
+                Invalidate();
+            }
+        }
+
         public Color ChartColor { get; set; }
         public TimeGridCollection TimeGrids { get { return m_TimeGrids; } }
         public GanttModel GanttModel { get; set; }
@@ -440,7 +459,7 @@ namespace DAG.Views.Gantt.Windows.Forms
             base.OnPaint(e);
             if (m_Resource == null) return;
             int width = ClientSize.Width - ChartPosition;
-            e.Graphics.SetClip(new Rectangle(ChartPosition, 0, width, ClientSize.Height));
+            e.Graphics.SetClip(new Rectangle(m_ChartPosition, 0, width, ClientSize.Height));
             using (Brush brush = new SolidBrush(ChartColor))
                 foreach (DataRow activity in TimeLine.GanttModel.GetActivities(m_Resource.ID))
                 {
