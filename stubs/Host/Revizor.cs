@@ -3,7 +3,6 @@
 // AutoPlanController.Get hands back the events that the host loaded into the plan list controller.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using Allabex.Core;
 using Allabex.Core.Resources;
