@@ -295,15 +295,13 @@ namespace AutoCalc.Win
             WatchForScheduleGanttColumnsWidth(false);
             int tmpDelta = scheduleChart.SplitterWidth + 2;
             int newWidth = scheduleChart.SplitterPosition - tmpDelta;
-            // Despite the variable name, this is the width left for the FIO column after the row
-            // header and the info column.
-            int iInfoColWidth = newWidth - scheduleChart.GanttTable.RowHeaderWidth - scheduleInfoCol.Width;
+            int iFIOColWidth = newWidth - scheduleChart.GanttTable.RowHeaderWidth - scheduleInfoCol.Width;
 
             // FIO is held at a minimum of 200; when that minimum applies, the splitter is moved
             // instead so the columns still fill exactly up to it.
-            bool notCanResize = iInfoColWidth < 200;
-            iInfoColWidth = notCanResize ? 200 : iInfoColWidth;
-            scheduleFIOCol.Width = iInfoColWidth;
+            bool notCanResize = iFIOColWidth < 200;
+            iFIOColWidth = notCanResize ? 200 : iFIOColWidth;
+            scheduleFIOCol.Width = iFIOColWidth;
             // A null sender comes from direct calls (Shown, column chooser, other columns), which
             // always re-place the splitter from the column widths.
             if (notCanResize || sender == null)
