@@ -41,7 +41,7 @@ namespace AutoCalc.Win.Tests
                     Assert.Equal(new DateTime(2027, 1, 1), chart.DateIndicators[0].Time);
                     Assert.Equal(DateTime.Now.Date, chart.DateIndicators[1].Time);
                     Assert.Equal(new DateTime(2027, 12, 31), chart.DateIndicators[2].Time);
-                    Assert.Equal(Attributes.GetVisibleBackgroundColorAttribute(typeof(PlanOrgStatus), "1").Color,
+                    Assert.Equal(Attributes.GetVisibleBackgroundColorAttribute(typeof(PlanOrgStatus), ((int)PlanOrgStatus.Loading).ToString()).Color,
                         chart.ActivityBarStyles.Single(s => s.StyleFor == "Normal").Bar.Color);
                 }
                 Assert.True(gantt.Visible);
